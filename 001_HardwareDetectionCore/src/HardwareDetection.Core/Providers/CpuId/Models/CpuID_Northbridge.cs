@@ -1,0 +1,10 @@
+namespace HardwareDetection.Core.Providers.CpuId.Models
+{
+    public class CpuID_Northbridge : CpuID_Bridge, IVisitableCpuIDEntity
+    {
+        public void Accept(ICpuIDEntityVisitor entityVisitor)
+        {
+            entityVisitor.Visit(this);
+        }
+    }
+}

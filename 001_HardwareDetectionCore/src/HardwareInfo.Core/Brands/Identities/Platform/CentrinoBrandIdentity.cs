@@ -1,0 +1,70 @@
+using System;
+using HardwareDetection.Core.Infrastructure;
+using HardwareDetection.Core.Models;
+using Intel.Cpus;
+using log4net;
+
+namespace HardwareDetection.Core.Brands.Identities.Platform
+{
+    internal class CentrinoBrandIdentity : IPlatformBrandIdentity
+    {
+        private static readonly ILog _log = LogManager.GetLogger(typeof(CentrinoBrandIdentity));
+
+        public Brand Brand
+        {
+            get { return Brand.Centrino; }
+        }
+
+        public bool IsHardwareInBrand(Hardware hardware)
+        {
+            Log.Debug(_log, "Running Centrino Brand Identification.");
+
+            var inBrand = true;
+            if (hardware.Cpu == null || hardware.Cpu.IdentifiedModel == null)
+                return false;
+
+            if (Array.FindAll(hardware.Cpu.IdentifiedModel.SupportedPlatforms, b => b == PlatformBrand.Centrino).Length == 0)
+                return false;
+
+            // verify there is an intel wireless card
+            if (hardware.Wireless == null)
+                inBrand = false;
+            else
+            {
+                var found = false;
+                foreach (var wifi in hardware.Wireless)
+                {
+                    if (wifi.Family == WirelessFamily.Intel4965AGN || wifi.Family == WirelessFamily.Intel3495ABG || wifi.Family == WirelessFamily.IntelWiFiLink5100 || wifi.Family == WirelessFamily.IntelWiFiLink5300)
+                        found = true;
+                }
+
+                if (!found)
+                    inBrand = false;
+            }
+
+            // verify there is a supported chipset
+            if (hardware.Chipset == null)
+                inBrand = false;
+            else if (hardware.Chipset.Family != ChipsetFamily.GM965 && 
+                hardware.Chipset.Family != ChipsetFamily.PM965 && 
+                hardware.Chipset.Family != ChipsetFamily.GMS965 && 
+                hardware.Chipset.Family != ChipsetFamily.GS45 &&
+                hardware.Chipset.Family != ChipsetFamily.GM45 &&
+                hardware.Chipset.Family != ChipsetFamily.PM45)
+                inBrand = false;
+
+            // verify its a mobile system
+            if (hardware.Power == null)
+                inBrand = false;
+            else if (!hardware.IsSystemMobile)
+                inBrand = false;
+
+            return inBrand;
+        }
+
+        public Type[] DependsOn
+        {
+            get { return new[]{ typeof(Centrino2BrandIdentity) }; }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using HardwareDetection.Core.Models;
+
+namespace HardwareDetection.Core.Transformers
+{
+    public interface IHardwareTransformer
+    {
+        string Transform(Hardware hardware);
+        string Transform(Brand brand, Hardware hardware);
+    }
+}

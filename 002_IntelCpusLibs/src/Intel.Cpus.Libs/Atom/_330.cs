@@ -1,0 +1,18 @@
+namespace Intel.Cpus.Atom.Models {
+  
+  public class Atom_330 : AtomCpuModelBase {
+
+    public override string Name {
+      get { return "330"; }
+    }
+
+    public override int StarRating {
+      get { return 0; }
+    }
+
+    public override bool IsMobile {
+      get { return true; }
+    }
+  }
+  
+}

@@ -1,0 +1,18 @@
+namespace Intel.Cpus.Celeron.Models {
+  public class Celeron_420 : CeleronCpuModelBase {
+
+    public override string Name {
+      get { return "420"; }
+    }
+
+    public override int StarRating {
+      get { return 1; }
+    }
+
+    public override bool IsMobile {
+      get { return false; }
+    }
+
+  }
+
+}

@@ -1,0 +1,18 @@
+namespace Intel.Cpus.Celeron.Models {
+  public class Celeron_530 : CeleronCpuModelBase {
+
+    public override string Name {
+      get { return "530"; }
+    }
+
+    public override int StarRating {
+      get { return 1; }
+    }
+
+    public override bool IsMobile {
+      get { return true; }
+    }
+
+  }
+
+}

@@ -1,0 +1,19 @@
+namespace Intel.Cpus.Celeron.Models {
+  
+  public class Celeron_900 : CeleronCpuModelBase {
+
+    public override string Name {
+      get { return "900"; }
+    }
+
+    public override int StarRating {
+      get { return 1; }
+    }
+
+    public override bool IsMobile {
+      get { return true; }
+    }
+
+  }
+
+}

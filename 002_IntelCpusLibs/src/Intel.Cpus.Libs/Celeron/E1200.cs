@@ -1,0 +1,20 @@
+namespace Intel.Cpus.Celeron.Models {
+
+
+  public class Celeron_E1200 : CeleronCpuModelBase {
+
+    public override string Name {
+      get { return "E1200"; }
+    }
+
+    public override int StarRating {
+      get { return 1; }
+    }
+
+    public override bool IsMobile {
+      get { return false; }
+    }
+
+  }
+
+}

@@ -1,0 +1,18 @@
+namespace Intel.Cpus.Celeron.Models {
+  
+  public class Celeron_E1600 : CeleronCpuModelBase {
+
+    public override string Name {
+      get { return "E1600"; }
+    }
+
+    public override int StarRating {
+      get { return 1; }
+    }
+
+    public override bool IsMobile {
+      get { return false; }
+    }
+  }
+
+}

@@ -1,0 +1,18 @@
+namespace Intel.Cpus.Core2Duo.Models {
+  
+  public class Core2Duo_E6550 : Core2DuoCpuModelBase {
+
+    public override string Name {
+      get { return "E6550"; }
+    }
+
+    public override int StarRating {
+      get { return 0; }
+    }
+
+    public override bool IsMobile {
+      get { return false; }
+    }
+  }
+
+}

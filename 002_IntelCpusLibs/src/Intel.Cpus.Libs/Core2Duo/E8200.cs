@@ -1,0 +1,17 @@
+namespace Intel.Cpus.Core2Duo.Models {
+  public class Core2Duo_E8200 : Core2DuoCpuModelBase {
+
+    public override string Name {
+      get { return "E8200"; }
+    }
+
+    public override int StarRating {
+      get { return 4; }
+    }
+
+    public override bool IsMobile {
+      get { return false; }
+    }
+  }
+
+}

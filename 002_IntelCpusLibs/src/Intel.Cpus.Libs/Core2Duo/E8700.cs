@@ -1,0 +1,18 @@
+namespace Intel.Cpus.Core2Duo.Models {
+  
+  public class Core2Duo_E8700 : Core2DuoCpuModelBase {
+
+    public override string Name {
+      get { return "E8700"; }
+    }
+
+    public override int StarRating {
+      get { return 4; }
+    }
+
+    public override bool IsMobile {
+      get { return false; }
+    }
+  }
+
+}

@@ -1,0 +1,19 @@
+namespace Intel.Cpus.Core2Duo.Models {
+  
+  public class Core2Duo_L7500 : Core2DuoCpuModelBase {
+
+    public override string Name {
+      get { return "L7500"; }
+    }
+
+    public override int StarRating {
+      get { return 0; }
+    }
+
+    public override bool IsMobile {
+      get { return true; }
+    }
+
+  }
+
+}

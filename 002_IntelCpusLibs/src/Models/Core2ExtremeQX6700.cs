@@ -1,0 +1,24 @@
+namespace Intel.Cpus.Core2Extreme.Models {
+	#region Core 2 Extreme QX6700
+
+	public class Core2Extreme_QX6700 : Core2ExtremeCpuModelBase {
+
+		#region ICpuModel Members
+
+		public override string Name {
+			get { return "QX6700"; }
+		}
+
+		public override int StarRating {
+			get { return 0; }
+		}
+
+		public override bool IsMobile {
+			get { return false; }
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

@@ -1,0 +1,24 @@
+namespace Intel.Cpus.Core2Extreme.Models {
+	#region Core 2 Extreme X7800
+
+	public class Core2Extreme_X7800 : Core2ExtremeCpuModelBase {
+
+		#region ICpuModel Members
+
+		public override string Name {
+			get { return "X7800"; }
+		}
+
+		public override int StarRating {
+			get { return 5; }
+		}
+
+		public override bool IsMobile {
+			get { return true; }
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

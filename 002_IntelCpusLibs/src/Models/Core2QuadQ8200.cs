@@ -1,0 +1,24 @@
+namespace Intel.Cpus.Core2Quad.Models {
+	#region Core 2 Quad Q8200
+
+	public class Core2Quad_Q8200 : Core2QuadCpuModelBase {
+
+		#region ICpuModel Members
+
+		public override string Name {
+			get { return "Q8200"; }
+		}
+
+		public override int StarRating {
+			get { return 3; }
+		}
+
+		public override bool IsMobile {
+			get { return false; }
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

@@ -1,0 +1,24 @@
+namespace Intel.Cpus.Core2Quad.Models {
+	#region Core 2 Quad Q9505
+
+	public class Core2Quad_Q9505 : Core2QuadCpuModelBase {
+
+		#region ICpuModel Members
+
+		public override string Name {
+			get { return "Q9505"; }
+		}
+
+		public override int StarRating {
+			get { return 4; }
+		}
+
+		public override bool IsMobile {
+			get { return false; }
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

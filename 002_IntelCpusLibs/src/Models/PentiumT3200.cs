@@ -1,0 +1,24 @@
+namespace Intel.Cpus.Pentium.Models {
+	#region Pentium T3200
+
+	public class Pentium_T3200 : PentiumCpuModelBase {
+
+		#region ICpuModel Members
+
+		public override string Name {
+			get { return "T3200"; }
+		}
+
+		public override int StarRating {
+			get { return 2; }
+		}
+
+		public override bool IsMobile {
+			get { return true; }
+		}
+
+		#endregion
+	}
+
+	#endregion
+}
