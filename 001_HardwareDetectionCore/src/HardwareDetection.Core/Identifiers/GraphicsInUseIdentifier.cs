@@ -139,7 +139,7 @@ namespace HardwareDetection.Core.Identifiers
 
 		private static bool IdentifyG45Graphics(Models.Hardware hardware)
 		{
-			if(hardware.G45Ability != G45Ability.NotCapable)
+			if(hardware.G45Ability != G45Graphics.None)
 			{
 				foreach(var graphic in hardware.Graphics)
 				{

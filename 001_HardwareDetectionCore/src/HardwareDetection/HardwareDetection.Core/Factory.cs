@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Castle.Core;
 using Castle.MicroKernel;
+using Castle.MicroKernel.Context;
 using Castle.MicroKernel.Registration;
 using Castle.MicroKernel.SubSystems.Configuration;
 using Castle.Windsor;
@@ -150,14 +151,14 @@ namespace HardwareDetection.Core {
         private static void InitialiseCpus()
         {
             _container.Register(
-                AllTypes.Of<Intel.Cpus.ICpuFamily>().FromAssembly(typeof (Intel.Cpus.ICpuFamily).Assembly).
+                Classes.FromAssembly(typeof (Intel.Cpus.ICpuFamily).Assembly).BasedOn<Intel.Cpus.ICpuFamily>().
                     WithService.FirstInterface()
                 );
 
             _container.Register(
-                AllTypes.Of<Intel.Cpus.ICpuModel>()
-                    .FromAssembly(typeof (Intel.Cpus.ICpuModel).Assembly)
-                    .WithService.Select(x => x.GetInterfaces().FirstOrDefault(i => i.GetInterface("ICpuModel") != null) ?? typeof (Intel.Cpus.ICpuModel))
+                Classes.FromAssembly(typeof (Intel.Cpus.ICpuModel).Assembly)
+                    .BasedOn<Intel.Cpus.ICpuModel>()
+                    .WithService.Select((x, b) => new[] { x.GetInterfaces().FirstOrDefault(i => i.GetInterface("ICpuModel") != null) ?? typeof (Intel.Cpus.ICpuModel) })
                 );
         }
 
@@ -199,15 +200,15 @@ namespace HardwareDetection.Core {
             // Provider components
             _container.Register(
                 Component.For<ICpuIDProvider>().ImplementedBy<FileBackedCpuIDProvider>().
-                    Parameters(Parameter.ForKey("filename").Eq(rootDir + "\\CpuID.xml")),
+                    DependsOn(Dependency.OnValue("filename", Path.Combine(rootDir, "CpuID.xml"))),
                 Component.For<IWmiProvider>().ImplementedBy<FileBackedWmiProvider>().
-                    Parameters(Parameter.ForKey("filename").Eq(rootDir + "\\Wmi.xml")),
+                    DependsOn(Dependency.OnValue("filename", Path.Combine(rootDir, "Wmi.xml"))),
                 Component.For<IDriveInfoProvider>().ImplementedBy<FileBackedDriveInfoProvider>().
-                    Parameters(Parameter.ForKey("filename").Eq(rootDir + "\\DriveInfo.xml")),
+                    DependsOn(Dependency.OnValue("filename", Path.Combine(rootDir, "DriveInfo.xml"))),
                 Component.For<IRegistryWirelessProvider>().ImplementedBy<FileBackedRegistryWirelessProvider>().
-                    Parameters(Parameter.ForKey("filename").Eq(rootDir + "\\RegWiFiInfo.xml")),
+                    DependsOn(Dependency.OnValue("filename", Path.Combine(rootDir, "RegWiFiInfo.xml"))),
                 Component.For<IEnvironmentProvider>().ImplementedBy<FileBackedEnvironmentProvider>().
-                    Parameters(Parameter.ForKey("filename").Eq(rootDir + "\\Environment.xml"))
+                    DependsOn(Dependency.OnValue("filename", Path.Combine(rootDir, "Environment.xml")))
             );
         }
 
@@ -228,8 +229,8 @@ namespace HardwareDetection.Core {
                 );
 
             _container.Register(
-                AllTypes.Of<Identifiers.IHardwareIdentifier>().
-                    FromAssembly(Assembly.GetAssembly(typeof(Factory)))
+                Classes.FromAssembly(Assembly.GetAssembly(typeof(Factory))).
+                    BasedOn<Identifiers.IHardwareIdentifier>().WithServiceBase()
                 );
         }
 
@@ -239,8 +240,8 @@ namespace HardwareDetection.Core {
         private static void InitialiseInformationGatherers()
         {
             _container.Register(
-                AllTypes.Of<Gatherers.IInformationGatherer>().
-                    FromAssembly(Assembly.GetAssembly(typeof(Factory)))
+                Classes.FromAssembly(Assembly.GetAssembly(typeof(Factory))).
+                    BasedOn<Gatherers.IInformationGatherer>().WithServiceBase()
                 );
         }
 
@@ -252,6 +253,7 @@ namespace HardwareDetection.Core {
             _container.Register(
                 Component.For<IExporter>().ImplementedBy<CpuIDInfoExporter>(),
                 Component.For<IExporter>().ImplementedBy<DriveInfoExporter>(),
+                Component.For<IExporter>().ImplementedBy<EnvironmentExporter>(),
                 Component.For<IExporter>().ImplementedBy<RegistryWirelessExporter>(),
                 Component.For<IExporter>().ImplementedBy<WmiQueryExporter>()
             );
@@ -284,6 +286,7 @@ namespace HardwareDetection.Core {
                 Component.For<IProcessorBrandIdentity>().ImplementedBy<Core2ExtremeBrandIdentity>(),
                 Component.For<IProcessorBrandIdentity>().ImplementedBy<Core2QuadBrandIdentity>(),
                 Component.For<IProcessorBrandIdentity>().ImplementedBy<Core2SoloBrandIdentity>(),
+                Component.For<IProcessorBrandIdentity>().ImplementedBy<CoreI5BrandIdentity>(),
                 Component.For<IProcessorBrandIdentity>().ImplementedBy<CoreI7BrandIdentity>(),
                 Component.For<IProcessorBrandIdentity>().ImplementedBy<CoreI7ExtremeBrandIdentity>(),
                 Component.For<IProcessorBrandIdentity>().ImplementedBy<PentiumBrandIdentity>()
@@ -309,7 +312,7 @@ namespace HardwareDetection.Core {
             ComponentModel model,
             DependencyModel dependency)
         {
-            return _kernel.ResolveAll(dependency.TargetType.GetElementType(), (IDictionary)null);
+            return _kernel.ResolveAll(dependency.TargetType.GetElementType(), (Arguments)null);
         }
 
         public bool CanResolve(

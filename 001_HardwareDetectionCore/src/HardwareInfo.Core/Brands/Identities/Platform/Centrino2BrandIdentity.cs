@@ -2,6 +2,7 @@ using System;
 using HardwareDetection.Core.Infrastructure;
 using HardwareDetection.Core.Models;
 using Intel.Cpus;
+using Brand = HardwareDetection.Core.Models.Brand;
 using log4net;
 
 namespace HardwareDetection.Core.Brands.Identities.Platform

@@ -1,0 +1,8 @@
+namespace Intel.Cpus.Pentium {
+	#region Pentium CPU Model Declaration
+
+	public interface IPentiumCpuModel : ICpuModel {
+	}
+
+	#endregion
+}

@@ -1,0 +1,6 @@
+namespace Intel.Cpus.Atom {
+
+  public interface IAtomCpuModel : ICpuModel {
+  }
+
+}

@@ -1,0 +1,6 @@
+namespace Intel.Cpus.Celeron {
+
+  public interface ICeleronCpuModel : ICpuModel {
+  }
+
+}

@@ -1,0 +1,6 @@
+namespace Intel.Cpus.Core2Duo {
+
+  public interface ICore2DuoCpuModel : ICpuModel {
+  }
+
+}
