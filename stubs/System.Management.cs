@@ -54,9 +54,10 @@ namespace System.Management
                     break;
 
                 case "Win32_NetworkAdapter":
+                    var pciDevices = LinuxSystem.Entries("/sys/bus/pci/devices");
                     foreach (var name in LinuxSystem.Entries("/sys/class/net").Select(Path.GetFileName))
                     {
-                        var device = LinuxSystem.Entries("/sys/bus/pci/devices").FirstOrDefault(d =>
+                        var device = pciDevices.FirstOrDefault(d =>
                             Directory.Exists(Path.Combine(d, "net", name)) ||
                             Directory.GetDirectories(d).Any(child => Directory.Exists(Path.Combine(child, "net", name))));
                         rows.Add(new ManagementObject()
