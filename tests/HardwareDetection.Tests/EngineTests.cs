@@ -100,7 +100,7 @@ namespace HardwareDetection.Tests
         }
 
         [Fact]
-        public void BrandsADesktopCoreI5ByItsProcessor()
+        public void BrandsDesktopsByTheirProcessors()
         {
             var hardware = Machines.Laptop();
             hardware.Cpu.Name = "Intel Core i5 750";
@@ -111,6 +111,13 @@ namespace HardwareDetection.Tests
             Factory.Resolve<IHardwareIdentifierRunner>().RunIdentification(Factory.ResolveAll<IHardwareIdentifier>(), hardware);
 
             Assert.Equal(Brand.CoreI5, Factory.Resolve<IBrandIdentifier>().Identify(hardware));
+
+            // An Atom D-series nettop
+            hardware.Cpu.Name = "Intel Atom D510";
+            Factory.Resolve<IHardwareIdentifierRunner>().RunIdentification(Factory.ResolveAll<IHardwareIdentifier>(), hardware);
+
+            Assert.Equal("D510", hardware.Cpu.IdentifiedModel.Name);
+            Assert.Equal(Brand.Atom, Factory.Resolve<IBrandIdentifier>().Identify(hardware));
         }
 
         [Fact]
