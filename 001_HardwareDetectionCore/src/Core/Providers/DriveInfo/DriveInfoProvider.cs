@@ -10,7 +10,7 @@ namespace HardwareDetection.Core.Providers.DriveInfo
             var drives = System.IO.DriveInfo.GetDrives();
             foreach (var drive in drives)
             {
-                if (drive.DriveType == DriveType.Fixed)
+                if (drive.DriveType == DriveType.Fixed && drive.IsReady)
                 {
                     yield return new Models.DriveInformation(drive);
                 }
