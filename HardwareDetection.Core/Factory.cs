@@ -121,23 +121,23 @@ namespace HardwareDetection.Core {
 
         private static void InitialiseFactory()
         {
-            IntialiseCommonComponents();
-            IntialiseStandardProviders();
+            InitialiseCommonComponents();
+            InitialiseStandardProviders();
         }
 
         private static void InitialiseFactoryForSimulation(IExtractor extractor, string zipFilename)
         {
-            IntialiseCommonComponents();
-            string desinationFolder = TempFolder.Create();
-            extractor.Extract(zipFilename, desinationFolder);
-            InitialiseSimulationProviders(desinationFolder);
+            InitialiseCommonComponents();
+            string destinationFolder = TempFolder.Create();
+            extractor.Extract(zipFilename, destinationFolder);
+            InitialiseSimulationProviders(destinationFolder);
         }
 
         /// <summary>
         /// Initialise the components that are common to normal and simulation
         /// mode.
         /// </summary>
-        private static void IntialiseCommonComponents()
+        private static void InitialiseCommonComponents()
         {
             InitialiseCpus();
             InitialiseSecurity();
@@ -176,7 +176,7 @@ namespace HardwareDetection.Core {
         /// information from the local machine - which is the default prodution
         /// mode for the HardwareDetection library.
         /// </summary>
-        private static void IntialiseStandardProviders()
+        private static void InitialiseStandardProviders()
         {
             // Provider components
             _container.Register(
