@@ -27,7 +27,7 @@ namespace HardwareDetection.Core.Providers.DriveInfo
             var count = Deserialise<int>(reader);
             for (var i = 0; i < count; i++)
             {
-                _drives.Add((IDriveInformation) Deserialise<DriveInformation>(reader));
+                _drives.Add(Deserialise<DriveInformation>(reader));
             }
 
             reader.Close();
