@@ -9,7 +9,7 @@ using HardwareDetection.Core.Providers;
 
 namespace System.Management
 {
-    internal class ManagementObjectSearcher
+    internal class ManagementObjectSearcher : IDisposable
     {
         private readonly string _query;
 
@@ -87,6 +87,10 @@ namespace System.Management
             return rows;
         }
 
+        public void Dispose()
+        {
+        }
+
         private static string Architecture()
         {
             var machine = LinuxSystem.Read("/proc/sys/kernel/arch");
@@ -96,8 +100,11 @@ namespace System.Management
         }
     }
 
-    internal class ManagementObjectCollection : List<ManagementObject>
+    internal class ManagementObjectCollection : List<ManagementObject>, IDisposable
     {
+        public void Dispose()
+        {
+        }
     }
 
     internal class ManagementObject

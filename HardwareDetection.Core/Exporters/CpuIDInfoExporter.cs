@@ -45,23 +45,25 @@ namespace HardwareDetection.Core.Exporters
         /// <param name="filename">The filename.</param>
         public void Export(string filename)
         {
-            var stream = new FileStream(filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-            var writer = XmlWriter.Create(stream, new XmlWriterSettings
-                                                      {
-                                                          CloseOutput = true,
-                                                          ConformanceLevel = ConformanceLevel.Auto,
-                                                          Encoding = Encoding.UTF8,
-                                                          Indent = true
-                                                      });
-            writer.WriteStartElement("cpuIdInformation");
-            Serialise(writer, CpuIDProvider.Bios);
-            Serialise(writer, CpuIDProvider.Chipset);
-            Serialise(writer, CpuIDProvider.Mainboard);
-            Serialise(writer, CpuIDProvider.Memory);
-            Serialise(writer, CpuIDProvider.Processor);
-            Serialise(writer, CpuIDProvider.System);
-            writer.Close();
-            stream.Close();
+            using (var stream = new FileStream(filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+            {
+                var writer = XmlWriter.Create(stream, new XmlWriterSettings
+                                                          {
+                                                              CloseOutput = true,
+                                                              ConformanceLevel = ConformanceLevel.Auto,
+                                                              Encoding = Encoding.UTF8,
+                                                              Indent = true
+                                                          });
+                writer.WriteStartElement("cpuIdInformation");
+                Serialise(writer, CpuIDProvider.Bios);
+                Serialise(writer, CpuIDProvider.Chipset);
+                Serialise(writer, CpuIDProvider.Mainboard);
+                Serialise(writer, CpuIDProvider.Memory);
+                Serialise(writer, CpuIDProvider.Processor);
+                Serialise(writer, CpuIDProvider.System);
+                writer.Close();
+                stream.Close();
+            }
 
         }
         #endregion

@@ -40,24 +40,26 @@ namespace HardwareDetection.Core.Exporters
         {
             var drives = DriveInfoProvider.GetFixedDisks();
 
-            var stream = new FileStream(filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-            var writer = XmlWriter.Create(stream, new XmlWriterSettings
-                                                      {
-                                                          CloseOutput = true,
-                                                          ConformanceLevel = ConformanceLevel.Auto,
-                                                          Encoding = Encoding.UTF8,
-                                                          Indent = true
-                                                      });
-            writer.WriteStartElement("driveInformation");
-            var count = 0;
-            foreach (var drive in drives)
-                count++;
+            using (var stream = new FileStream(filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
+            {
+                var writer = XmlWriter.Create(stream, new XmlWriterSettings
+                                                          {
+                                                              CloseOutput = true,
+                                                              ConformanceLevel = ConformanceLevel.Auto,
+                                                              Encoding = Encoding.UTF8,
+                                                              Indent = true
+                                                          });
+                writer.WriteStartElement("driveInformation");
+                var count = 0;
+                foreach (var drive in drives)
+                    count++;
 
-            Serialise(writer, count);
-            foreach (var drive in drives)
-                Serialise(writer, (DriveInformation)drive);
-            writer.Close();
-            stream.Close();
+                Serialise(writer, count);
+                foreach (var drive in drives)
+                    Serialise(writer, (DriveInformation)drive);
+                writer.Close();
+                stream.Close();
+            }
         }
         private static void Serialise<T>(XmlWriter writer, T entity)
         {

@@ -23,24 +23,26 @@ namespace HardwareDetection.Core.Exporters
         {
             var cards = RegistryProvider.GetWirelessCards();
 
-            var stream = new FileStream(filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-            var writer = XmlWriter.Create(stream, new XmlWriterSettings
+            using (var stream = new FileStream(filename, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
-                CloseOutput = true,
-                ConformanceLevel = ConformanceLevel.Auto,
-                Encoding = Encoding.UTF8,
-                Indent = true
-            });
-            writer.WriteStartElement("wirelessRegistryInfo");
-            var count = 0;
-            foreach (var card in cards)
-                count++;
+                var writer = XmlWriter.Create(stream, new XmlWriterSettings
+                {
+                    CloseOutput = true,
+                    ConformanceLevel = ConformanceLevel.Auto,
+                    Encoding = Encoding.UTF8,
+                    Indent = true
+                });
+                writer.WriteStartElement("wirelessRegistryInfo");
+                var count = 0;
+                foreach (var card in cards)
+                    count++;
 
-            Serialise(writer, count);
-            foreach (var card in cards)
-                Serialise(writer, card);
-            writer.Close();
-            stream.Close();
+                Serialise(writer, count);
+                foreach (var card in cards)
+                    Serialise(writer, card);
+                writer.Close();
+                stream.Close();
+            }
         }
         private static void Serialise<T>(XmlWriter writer, T entity)
         {

@@ -193,27 +193,29 @@ namespace HardwareDetection.Core.Identifiers
 			}
 
 			var deviceIds = new List<DeviceInfo>();
-			StreamReader reader = new StreamReader(resource);
-			var first = true;
-			while(!reader.EndOfStream)
+			using(StreamReader reader = new StreamReader(resource))
 			{
-				if(first)
-					first = false;
-				else
+				var first = true;
+				while(!reader.EndOfStream)
 				{
 					var line = reader.ReadLine();
-					if(line == null || line == string.Empty) continue;
-
-					var split = line.Split(new[] { "," }, StringSplitOptions.None);
-					if(split.Length < 2)
+					if(first)
+						first = false;
+					else
 					{
-						Log.Warn(_log, "Invalid line in graphics list: (List: {1}, Line: {0})", line, resourceName);
-						continue;
-					}
+						if(line == null || line == string.Empty) continue;
 
-					// We can skip any lines that are empty
-					if(split[1] != null && split[1] != string.Empty)
-						deviceIds.Add(new DeviceInfo { Name = split[0], DeviceId = split[1].Trim() });
+						var split = line.Split(new[] { "," }, StringSplitOptions.None);
+						if(split.Length < 2)
+						{
+							Log.Warn(_log, "Invalid line in graphics list: (List: {1}, Line: {0})", line, resourceName);
+							continue;
+						}
+
+						// We can skip any lines that are empty
+						if(split[1] != null && split[1] != string.Empty)
+							deviceIds.Add(new DeviceInfo { Name = split[0], DeviceId = split[1].Trim() });
+					}
 				}
 			}
 

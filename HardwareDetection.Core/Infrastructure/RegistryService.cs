@@ -54,7 +54,7 @@ namespace HardwareDetection.Core.Infrastructure
 		public string ReadString(RootRegistryKey root, string key, string fieldName, string defaultValue)
 		{
 			var path = GetRootKeyName(root) + key;
-			string fieldValue = Registry.GetValue(path, fieldName, defaultValue) as string;
+			string fieldValue = (Registry.GetValue(path, fieldName, defaultValue) ?? defaultValue) as string;
 			Log.Debug(_log, "Reading STRING from registry, KeyPath: {0}, FieldName: {1}, FieldValue: {2}", path, fieldName, fieldValue);
 
 			return fieldValue;
@@ -68,7 +68,7 @@ namespace HardwareDetection.Core.Infrastructure
 		public int ReadInt(RootRegistryKey root, string key, string fieldName, int defaultValue)
 		{
 			var path = GetRootKeyName(root) + key;
-			int fieldValue = Convert.ToInt32(Registry.GetValue(path, fieldName, defaultValue));
+			int fieldValue = Convert.ToInt32(Registry.GetValue(path, fieldName, defaultValue) ?? defaultValue);
 			Log.Debug(_log, "Reading DWORD from registry, KeyPath: {0}, FieldName: {1}, FieldValue: {2}", path, fieldName, fieldValue.ToString());
 
 			return fieldValue;

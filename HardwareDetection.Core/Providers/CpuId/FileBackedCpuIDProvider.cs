@@ -9,16 +9,18 @@ namespace HardwareDetection.Core.Providers.CpuId
     {
         public FileBackedCpuIDProvider(string filename)
         {
-            FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            var reader = XmlReader.Create(stream);
-            reader.ReadStartElement("cpuIdInformation");
-            _bios = Deserialise<CpuID_Bios>(reader);
-            _chipset = Deserialise<CpuID_Chipset>(reader);
-            _mainboard = Deserialise<CpuID_Mainboard>(reader);
-            _memory = Deserialise<CpuID_Memory>(reader);
-            _processorList = Deserialise<CpuID_ProcessorList>(reader);
-            _system = Deserialise<CpuID_System>(reader);
-            reader.Close();
+            using (FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                var reader = XmlReader.Create(stream);
+                reader.ReadStartElement("cpuIdInformation");
+                _bios = Deserialise<CpuID_Bios>(reader);
+                _chipset = Deserialise<CpuID_Chipset>(reader);
+                _mainboard = Deserialise<CpuID_Mainboard>(reader);
+                _memory = Deserialise<CpuID_Memory>(reader);
+                _processorList = Deserialise<CpuID_ProcessorList>(reader);
+                _system = Deserialise<CpuID_System>(reader);
+                reader.Close();
+            }
         }
 
         private static T Deserialise<T>(XmlReader reader)

@@ -20,17 +20,19 @@ namespace HardwareDetection.Core.Providers.DriveInfo
 
             Filename = filename;
 
-            var stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            var reader = XmlReader.Create(stream);
-            reader.ReadStartElement("driveInformation");
-
-            var count = Deserialise<int>(reader);
-            for (var i = 0; i < count; i++)
+            using (var stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                _drives.Add(Deserialise<DriveInformation>(reader));
-            }
+                var reader = XmlReader.Create(stream);
+                reader.ReadStartElement("driveInformation");
 
-            reader.Close();
+                var count = Deserialise<int>(reader);
+                for (var i = 0; i < count; i++)
+                {
+                    _drives.Add(Deserialise<DriveInformation>(reader));
+                }
+
+                reader.Close();
+            }
         }
 
         public IEnumerable<IDriveInformation> GetFixedDisks()

@@ -20,17 +20,19 @@ namespace HardwareDetection.Core.Providers.RegistryWireless
 
             Filename = filename;
 
-            var stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            var reader = XmlReader.Create(stream);
-            reader.ReadStartElement("wirelessRegistryInfo");
-
-            var count = Deserialise<int>(reader);
-            for (var i = 0; i < count; i++)
+            using (var stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                _adapters.Add(Deserialise<Models.WirelessCard>(reader));
-            }
+                var reader = XmlReader.Create(stream);
+                reader.ReadStartElement("wirelessRegistryInfo");
 
-            reader.Close();
+                var count = Deserialise<int>(reader);
+                for (var i = 0; i < count; i++)
+                {
+                    _adapters.Add(Deserialise<Models.WirelessCard>(reader));
+                }
+
+                reader.Close();
+            }
         }
 
         private static T Deserialise<T>(XmlReader reader)

@@ -15,20 +15,20 @@ namespace HardwareDetection.Core.Providers.Wmi
 
             var result = new Dictionary<string, object>();
 
-            var searcher = new ManagementObjectSearcher(query);
-
-            var collection = searcher.Get();
-
-            if (collection.Count > 1)
+            using (var searcher = new ManagementObjectSearcher(query))
+            using (var collection = searcher.Get())
             {
-                throw new System.NotImplementedException("WmiProvider.GetQueryResults not implemented for more than one result. Use GetMultiQueryResults().");
-            }
-
-            foreach (var m in collection)
-            {
-                foreach (var p in m.Properties)
+                if (collection.Count > 1)
                 {
-                    result.Add(p.Name, p.Value);
+                    throw new System.NotImplementedException("WmiProvider.GetQueryResults not implemented for more than one result. Use GetMultiQueryResults().");
+                }
+
+                foreach (var m in collection)
+                {
+                    foreach (var p in m.Properties)
+                    {
+                        result.Add(p.Name, p.Value);
+                    }
                 }
             }
 
@@ -41,20 +41,20 @@ namespace HardwareDetection.Core.Providers.Wmi
 
             var result = new List<IDictionary<string, object>>();
 
-            var searcher = new ManagementObjectSearcher(query);
-
-            var collection = searcher.Get();
-
-            foreach (var m in collection)
+            using (var searcher = new ManagementObjectSearcher(query))
+            using (var collection = searcher.Get())
             {
-                var dict = new Dictionary<string, object>();
-
-                foreach (var p in m.Properties)
+                foreach (var m in collection)
                 {
-                    dict.Add(p.Name, p.Value);
-                }
+                    var dict = new Dictionary<string, object>();
 
-                result.Add(dict);
+                    foreach (var p in m.Properties)
+                    {
+                        dict.Add(p.Name, p.Value);
+                    }
+
+                    result.Add(dict);
+                }
             }
 
             return result;
